@@ -56,6 +56,16 @@ namespace ATStocks.Models.Inv_Base
             return "inventario_" + stockHeaderField.TaxRegistrationNumber + "_" + stockHeaderField.FiscalYear + ".xml";
         }
 
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+
     }
 }
 
