@@ -43,8 +43,7 @@ namespace ATStocks.Models.Inv_Base
         /// <remarks/>
         public void AddStockArray(StockBase stock)
         {
-            var oldStocks = new System.Collections.Generic.List<StockBase>(stockField) { stock };
-            stockField = oldStocks.ToArray();
+            stockField = new System.Collections.Generic.List<StockBase>(stockField) { stock }.ToArray();
         }
 
         /// <summary>
